@@ -107,6 +107,12 @@ namespace GeneralInventoryGSTBilling
         private void Button1_Click(object sender, EventArgs e)
         {
         }
+        private void ButtonExcel_Click(object sender, EventArgs e)
+        {
+            ClassExcelFile xfObj = new ClassExcelFile();
+            xfObj.ExcelFile(dataGridView1, releaseObject);
+        }
+
         public void releaseObject(object obj)
         {
             try

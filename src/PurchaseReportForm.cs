@@ -633,6 +633,12 @@ namespace GeneralInventoryGSTBilling
             ButtonDisProd_Click(sender, e);
         }//end of DataGridView1_CellContentClick
 
+        private void ButtonExcel_Click(object sender, EventArgs e)
+        {
+            ClassExcelFile xfObj = new ClassExcelFile();
+            xfObj.ExcelFile(dataGridView1, releaseObject);
+        }
+
         public void releaseObject(object obj)
         {
             try

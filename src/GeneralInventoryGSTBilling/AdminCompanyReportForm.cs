@@ -152,6 +152,12 @@ namespace GeneralInventoryGSTBilling
 
         }
 
+        private void ButtonExcel_Click(object sender, EventArgs e)
+        {
+            ClassExcelFile xfObj = new ClassExcelFile();
+            xfObj.ExcelFile(dataGridView1, releaseObject);
+        }
+
         public void releaseObject(object obj)
         {
             try
