@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GeneralInventoryGSTBilling.Tests
+{
+    // Each test gets its own database made from Data/schema.sql, and shows its forms as the program does.
+    public abstract class FormTest : IDisposable
+    {
+        protected static readonly DateTime Day1 = new DateTime(2024, 5, 1), Day2 = new DateTime(2024, 5, 2);
+        protected static readonly string Desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+        readonly string dbPath = Path.GetTempFileName();
+        readonly List<Form> forms = new List<Form>();
+
+        protected FormTest()
+        {
+            GlobalVariables.ConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbPath;
+            GlobalVariables.CompNameVar = "Sri Traders";
+            Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
+        }
+
+        protected void Execute(string sql)
+        {
+            using (var conn = new SqliteConnection("Data Source=" + dbPath))
+            {
+                conn.Open();
+                using (var cmd = new SqliteCommand(sql, conn))
+                    cmd.ExecuteNonQuery();
+            }
+        }
+
+        protected T Show<T>(DateTime from, DateTime to) where T : Form, new()
+        {
+            var form = new T();
+            forms.Add(form);
+            form.Show();
+            Control<DateTimePicker>(form, "dateTimePicker1").Value = from;
+            Control<DateTimePicker>(form, "dateTimePicker2").Value = to;
+            return form;
+        }
+
+        protected static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        protected static void Click(Form form, string button)
+        {
+            Control<Button>(form, button).PerformClick();
+        }
+
+        // The form's own handler for a click on a grid cell
+        protected static void ClickCell(Form form, int row)
+        {
+            MethodInfo handler = form.GetType().GetMethod("DataGridView1_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            handler.Invoke(form, new object[] { Control<DataGridView>(form, "dataGridView1"), new DataGridViewCellEventArgs(0, row) });
+        }
+
+        // The grid's rows as text, without the row for new entries
+        protected static List<string[]> Rows(Form form)
+        {
+            DataGridView grid = Control<DataGridView>(form, "dataGridView1");
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value, CultureInfo.InvariantCulture)).ToArray())
+                .ToList();
+        }
+
+        protected static string[] Headers(Form form)
+        {
+            return Control<DataGridView>(form, "dataGridView1").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in forms)
+                form.Dispose();
+            File.Delete(dbPath);
+        }
+    }
+}
