@@ -78,6 +78,31 @@ namespace GeneralInventoryGSTBilling.Tests
             return Control<DataGridView>(form, "dataGridView1").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
         }
 
+        // B: 1 April of this financial year; - and +: first of the previous or next month; C: today
+        protected static void AssertDateButtons(Form form)
+        {
+            DateTimePicker from = Control<DateTimePicker>(form, "dateTimePicker1");
+            Click(form, "buttonMm");
+            Assert.Equal(new DateTime(2024, 4, 1), from.Value);
+            Click(form, "buttonMp");
+            Click(form, "buttonMp");
+            Assert.Equal(new DateTime(2024, 6, 1), from.Value);
+            Click(form, "buttonB1");
+            DateTime today = DateTime.Today;
+            Assert.Equal(new DateTime(today.Month < 4 ? today.Year - 1 : today.Year, 4, 1), from.Value);
+            Click(form, "buttonC1");
+            Assert.Equal(today, from.Value.Date);
+        }
+
+        // Print writes the report, then Mono's Process.Start cannot open it and throws
+        protected static string Print(Form form, string button)
+        {
+            string file = Path.Combine(Desktop, "cyretiareport.htm");
+            File.Delete(file);
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(form, button));
+            return File.ReadAllText(file);
+        }
+
         public void Dispose()
         {
             foreach (Form form in forms)

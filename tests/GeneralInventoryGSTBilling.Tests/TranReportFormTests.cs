@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -118,18 +117,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         [Fact]
         public void DateButtonsMoveTheFromDate()
         {
-            TranReportForm form = Form();
-            DateTimePicker from = Control<DateTimePicker>(form, "dateTimePicker1");
-            Click(form, "buttonMm");
-            Assert.Equal(new DateTime(2024, 4, 1), from.Value);
-            Click(form, "buttonMp");
-            Click(form, "buttonMp");
-            Assert.Equal(new DateTime(2024, 6, 1), from.Value);
-            Click(form, "buttonB1");
-            DateTime today = DateTime.Today;
-            Assert.Equal(new DateTime(today.Month < 4 ? today.Year - 1 : today.Year, 4, 1), from.Value);
-            Click(form, "buttonC1");
-            Assert.Equal(today, from.Value.Date);
+            AssertDateButtons(Form());
         }
 
         [Fact]
@@ -137,11 +125,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         {
             TranReportForm form = Form();
             Click(form, "buttonBillReport");
-            string file = Path.Combine(Desktop, "cyretiareport.htm");
-            File.Delete(file);
-            // Mono's Process.Start cannot open a document: the report is written, then opening it throws
-            Assert.Throws<Win32Exception>(() => Click(form, "buttonPrint"));
-            string html = File.ReadAllText(file);
+            string html = Print(form, "buttonPrint");
             Assert.Contains("Sri Traders", html);
             Assert.Contains("Sales Report     From Date : 01/May/2024", html);
             Assert.Contains("<td align=left>Bala</td><td align=right>210.00</td>", html);
