@@ -121,7 +121,7 @@ namespace GeneralInventoryGSTBilling
             MyCommand1.Fill(DTable);
             Conn.Close();
 
-            double Bi1 = (double)DTable.Compute("Sum(StockValue)", "True");
+            double Bi1 = Convert.ToDouble(DTable.Compute("Sum(StockValue)", "True"));
             DataRow dr = DTable.NewRow();
             dr[1] = "Total Amount: ";
             dr[4] = Bi1;
