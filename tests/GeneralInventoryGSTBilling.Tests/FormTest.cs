@@ -37,11 +37,17 @@ namespace GeneralInventoryGSTBilling.Tests
             }
         }
 
-        protected T Show<T>(DateTime from, DateTime to) where T : Form, new()
+        protected T Show<T>() where T : Form, new()
         {
             var form = new T();
             forms.Add(form);
             form.Show();
+            return form;
+        }
+
+        protected T Show<T>(DateTime from, DateTime to) where T : Form, new()
+        {
+            T form = Show<T>();
             Control<DateTimePicker>(form, "dateTimePicker1").Value = from;
             Control<DateTimePicker>(form, "dateTimePicker2").Value = to;
             return form;
@@ -76,6 +82,25 @@ namespace GeneralInventoryGSTBilling.Tests
         protected static string[] Headers(Form form)
         {
             return Control<DataGridView>(form, "dataGridView1").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
+        }
+
+        // Clicks the button and closes the message box it shows; returns the message
+        protected static string ClickForMessage(Form form, string button)
+        {
+            string message = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                if (box == null) return;
+                // Mono's message box keeps its text in a private field
+                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            };
+            timer.Start();
+            Click(form, button);
+            timer.Dispose();
+            return message;
         }
 
         // B: 1 April of this financial year; - and +: first of the previous or next month; C: today

@@ -115,6 +115,14 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void FromAfterToShowsAMessageAndNoReport()
+        {
+            TranReportForm form = Show<TranReportForm>(Day2, Day1);
+            Assert.Equal("Select correct From Date", ClickForMessage(form, "buttonBillReport"));
+            Assert.Empty(Rows(form));
+        }
+
+        [Fact]
         public void DateButtonsMoveTheFromDate()
         {
             AssertDateButtons(Form());
