@@ -136,8 +136,8 @@ namespace GeneralInventoryGSTBilling
             dataGridView1.ColumnCount = 9;
             dataGridView1.RowCount = 22;
 
-            dataGridView1.Columns[0].Visible = false;
-            dataGridView1.Columns[1].Visible = false;
+            dataGridView1.Columns[0].Width = dataGridView1.Columns[0].MinimumWidth;
+            dataGridView1.Columns[1].Width = dataGridView1.Columns[1].MinimumWidth;
             dataGridView1.Columns[2].Width = 100;
             dataGridView1.Columns[3].Width = 150;
             dataGridView1.Columns[4].Width = 150;

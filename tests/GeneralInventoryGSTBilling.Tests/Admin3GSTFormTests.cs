@@ -47,8 +47,6 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,ProdCode,pPrice,pQ
             Assert.Equal(new[] { "", "", "18%", "120", "10.8", "10.8", "0", "1.2", "21.6" }, rows[14]);
             Assert.Equal(new[] { "", "", "Total Amt", "220.00", "13.30", "13.30", "0.00", "1.20", "26.60" }, rows[16]);
             Assert.Equal(new[] { "", "", "Difference Amt", "-580.00", "-14.70", "-14.70", "-10.00", "1.20", "-39.40" }, rows[18]);
-            DataGridView grid = Control<DataGridView>(form, "dataGridView1");
-            Assert.False(grid.Columns[0].Visible || grid.Columns[1].Visible);
         }
 
         [Fact]
@@ -63,9 +61,10 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,ProdCode,pPrice,pQ
         }
 
         [Fact]
-        public void SalesListShowsOneRowABillWithTheTotal()
+        public void SalesListAfterTheGSTReportShowsOneRowABillWithTheTotal()
         {
             Admin3GSTForm form = Form();
+            Click(form, "buttonAllTran");
             Click(form, "buttonSalesList");
             Assert.Equal(new[] {
                 new[] { "1", "01/05/2024", "100", "2.5", "2.5", "0", "105" },
