@@ -141,6 +141,19 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void PrintStartsANewPageAfterTheChosenNumberOfLines()
+        {
+            TranReportForm form = Form();
+            Click(form, "buttonBillReport");
+            Control<ComboBox>(form, "comboBoxLines").Text = "2";
+            string[] pages = Print(form, "buttonPrint").Split(new[] { "<h1 style=page-break-after:always;></h1>" }, StringSplitOptions.None);
+            Assert.Equal(2, pages.Length);
+            Assert.Contains("Sri Traders", pages[1]);
+            Assert.Contains("<td align=left>Total Amount: </td>", pages[1]);
+            Assert.DoesNotContain("Total Amount: ", pages[0]);
+        }
+
+        [Fact]
         public void ToExcelSavesTheGrid()
         {
             TranReportForm form = Form();
