@@ -119,12 +119,12 @@ namespace GeneralInventoryGSTBilling.Tests
             Assert.Equal(today, from.Value.Date);
         }
 
-        // Print writes the report, then Mono's Process.Start cannot open it and throws
+        // Print writes the report and hands it to xdg-open
         protected static string Print(Form form, string button)
         {
             string file = Path.Combine(Desktop, "cyretiareport.htm");
             File.Delete(file);
-            Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(form, button));
+            Click(form, button);
             return File.ReadAllText(file);
         }
 

@@ -57,7 +57,10 @@ namespace GeneralInventoryGSTBilling
                 var file = new System.IO.StreamWriter(fName);
                 file.Write(StrVar);
                 file.Close();
-                Process.Start(fName);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + fName + "\"");
+                else
+                    Process.Start(fName);
                 }
             }
         }
