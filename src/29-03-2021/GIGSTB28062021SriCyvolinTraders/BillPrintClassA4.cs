@@ -53,6 +53,7 @@ namespace GeneralInventoryGSTBilling
 
             tw2 = (int)Math.Ceiling(s1.Width);
 
+            pd.BeginPrint += new PrintEventHandler(ReportBeginPrint);
             pd.PrintPage += new PrintPageEventHandler(PrintPage);
             PaperSize ppsize = new PaperSize("A4 (210 x 297 mm)", xPaperWidth, 1171);
             pd.DefaultPageSettings.PaperSize = ppsize;
@@ -175,9 +176,15 @@ namespace GeneralInventoryGSTBilling
             yVal += 5;
 
             int linecount = GlobalVariables.DataValues.GetLength(0) - 1;
-            t1Var = 0;
-            for (int j = 0; j < linecount; j++)
+            if (LoopVar == 0) t1Var = 0;
+            for (int j = LoopVar; j < linecount; j++)
             {
+                if (yVal + 50 > 860)    // the next item would reach the totals: go on on a new page
+                {
+                    LoopVar = j;
+                    e.HasMorePages = true;
+                    return;
+                }
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 0).ToString(), regular, Brushes.Black, c1a, yVal);
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 1).ToString(), regular, Brushes.Black, c1bProdname, yVal);
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 12).ToString(), regularsmall, Brushes.Black, c1hsn, yVal);
@@ -417,6 +424,7 @@ namespace GeneralInventoryGSTBilling
             TotalLinesVar = GlobalVariables.DataValues.GetLength(0) - 2;
             LoopVar = 0;
 
+            pd.BeginPrint += new PrintEventHandler(ReportBeginPrint);
             pd.PrintPage += new PrintPageEventHandler(StockReportPrintPage);
             PaperSize ppsize = new PaperSize("A4 (210 x 297 mm)", xPaperWidth, 1171);
             pd.DefaultPageSettings.PaperSize = ppsize;
@@ -432,6 +440,12 @@ namespace GeneralInventoryGSTBilling
             {
                 pd.Print();
             }
+        }
+
+        private void ReportBeginPrint(object sender, PrintEventArgs e)
+        {
+            LoopVar = 0;
+            NoPagesVar = 1;
         }
 
         private void StockReportPrintPage(object sender, PrintPageEventArgs e)

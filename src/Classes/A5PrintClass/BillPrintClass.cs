@@ -29,6 +29,7 @@ namespace GeneralInventoryGSTBilling
 
         private int tw1 = 0;
         private int tw2 = 0;
+        private int LoopVar = 0;
 
             private int yVal = 10;
             private int xVal = 40;
@@ -53,6 +54,7 @@ namespace GeneralInventoryGSTBilling
             m = g.MeasureString(GlobalVariables.CompStateVar, regularsmall);
             tw2 = (int)(Math.Ceiling(m.Width));
 
+            Doc.BeginPrint += new PrintEventHandler(this.BillBeginPrint);
             Doc.PrintPage += new PrintPageEventHandler(this.PrintPage);
 
             PaperSize ps = new PaperSize("A5 (148 x 210 mm)", xPaperWidth, 827);
@@ -68,6 +70,11 @@ namespace GeneralInventoryGSTBilling
             regularsmall.Dispose();
             regular.Dispose();
             bold.Dispose();
+        }
+
+        private void BillBeginPrint(object sender, PrintEventArgs e)
+        {
+            LoopVar = 0;
         }
 
         private void PrintPage(object sender, PrintPageEventArgs e)
@@ -131,8 +138,14 @@ namespace GeneralInventoryGSTBilling
             int n = 0;
 
             n = GlobalVariables.DataValues.GetLength(0) - 1;
-            for (int r = 0; r < n; r++)
+            for (int r = LoopVar; r < n; r++)
             {
+                if (yVal + 45 > 650)    // the next item would reach the bill total: go on on a new page
+                {
+                    LoopVar = r;
+                    e.HasMorePages = true;
+                    return;
+                }
                 g.DrawString(GlobalVariables.DataValues.GetValue(r, 0).ToString(), regular, Brushes.Black, c1a, yVal);
                 g.DrawString(GlobalVariables.DataValues.GetValue(r, 2).ToString(), regular, Brushes.Black, c1bProdname, yVal);
                     g.DrawString(GlobalVariables.DataValues.GetValue(r, 12).ToString(), regular, Brushes.Black, c1hsn, yVal);
