@@ -111,6 +111,8 @@ namespace GeneralInventoryGSTBilling
 
         private void ButtonStockRepD1_Click(object sender, EventArgs e)
         {
+            ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.RowCount = 1; dataGridView1.ColumnCount = 0;
 
@@ -121,7 +123,8 @@ namespace GeneralInventoryGSTBilling
             MyCommand1.Fill(DTable);
             Conn.Close();
 
-            double Bi1 = Convert.ToDouble(DTable.Compute("Sum(StockValue)", "True"));
+            object sumVar = DTable.Compute("Sum(StockValue)", "True");
+            double Bi1 = Convert.IsDBNull(sumVar) ? 0 : Convert.ToDouble(sumVar);
             DataRow dr = DTable.NewRow();
             dr[1] = "Total Amount: ";
             dr[4] = Bi1;
@@ -329,6 +332,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonSalesProfit_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 5;
             dataGridView1.RowCount = 1;
@@ -409,6 +413,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonProfitdetails_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 6;
             dataGridView1.RowCount = 1;
@@ -500,6 +505,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonAcwiseReport_Click(object sender, EventArgs e)
         {
             ClickVar = 1;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 2;
             dataGridView1.RowCount = 1;
@@ -546,6 +552,7 @@ namespace GeneralInventoryGSTBilling
         private void DataGridInitD1()
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 6;
             dataGridView1.RowCount = 1;

@@ -134,6 +134,7 @@ namespace GeneralInventoryGSTBilling
         {
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 9;
+            dataGridView1.Rows.Clear();
             dataGridView1.RowCount = 22;
 
             dataGridView1.Columns[0].Width = dataGridView1.Columns[0].MinimumWidth;

@@ -123,6 +123,8 @@ namespace GeneralInventoryGSTBilling
         private void ButtonStockRepD1_Click(object sender, EventArgs e)
         {
             DataGridInitD1();
+            dataGridView1.Columns[4].HeaderText = "DbAmt";
+            dataGridView1.Columns[5].HeaderText = "CrAmt";
 
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = Int32.Parse(d1);
@@ -236,6 +238,8 @@ namespace GeneralInventoryGSTBilling
         private void buttonAllTran_Click(object sender, EventArgs e)
         {
             DataGridInitD1();
+            dataGridView1.Columns[4].HeaderText = "DbAmt";
+            dataGridView1.Columns[5].HeaderText = "CrAmt";
 
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = Int32.Parse(d1);
@@ -318,7 +322,8 @@ namespace GeneralInventoryGSTBilling
 
         private void buttonACBalance_Click(object sender, EventArgs e)
         {
-            
+            ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = Int32.Parse(d1);
 
@@ -391,7 +396,7 @@ namespace GeneralInventoryGSTBilling
 
         private void buttonCustwise_Click(object sender, EventArgs e)
         {
-
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = Int32.Parse(d1);
 
@@ -594,7 +599,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonAcwiseReport_Click(object sender, EventArgs e)
         {
             ClickVar = 1;
-            
+            GlobalVariables.PrintHeadingVar = "";
 
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 2;

@@ -76,6 +76,7 @@ namespace GeneralInventoryGSTBilling
                 return;
             }
 
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd = new OleDbCommand("Select sum(InTotAmt) as gTotal from BillDetailTab " +
@@ -236,6 +237,7 @@ namespace GeneralInventoryGSTBilling
                 }
             }
             Conn.Close();
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd1 = new OleDbCommand("Select sum(InTotAmt) as gTotal from BillDetailTab " +
@@ -299,6 +301,7 @@ namespace GeneralInventoryGSTBilling
                 return;
             }
 
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd = new OleDbCommand("Select sum(InTotAmt) as gTotal from BillDetailTab " +
@@ -399,6 +402,7 @@ namespace GeneralInventoryGSTBilling
                 }
             }
             Conn.Close();
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd1 = new OleDbCommand("Select sum(InTotAmt) as gTotal from BillDetailTab " +
@@ -483,6 +487,7 @@ namespace GeneralInventoryGSTBilling
                 MessageBox.Show("Select correct From Date");
                 return;
             }
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd1 = new OleDbCommand("Select sum(InTotAmt) as gTotal from BillDetailTab " +
@@ -555,9 +560,10 @@ namespace GeneralInventoryGSTBilling
                 }
             }
             Conn.Close();
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbCommand cmd1 = new OleDbCommand("Select sum(OutTotAmt) as gTotal from BillDetailTab " +
+            OleDbCommand cmd1 = new OleDbCommand("Select sum(InTotAmt) as gTotal from BillDetailTab " +
                                                 " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " ) and  ProdCode=? and BillTranType=1 ", Conn);
             cmd1.Parameters.AddWithValue("@ProdCode", productVar);
             OleDbDataReader dr1 = cmd1.ExecuteReader();
@@ -573,6 +579,7 @@ namespace GeneralInventoryGSTBilling
                 }
             }
             Conn.Close();
+            labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select BillNo," + GlobalVariables.DateSqlVar + " as BilledDate,CustCode,FromAcName,ProdCode,ProdName,pPrice,pQty from BillDetailTab " +
@@ -603,6 +610,7 @@ namespace GeneralInventoryGSTBilling
 
         private void ButtonProdList_Click(object sender, EventArgs e)
         {
+            GlobalVariables.PrintHeadingVar = "";
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd = new OleDbCommand("Select ProdCode,ProdName,PurchasePrice,SellingPrice,GST from ProductTab order by ProdCode", Conn);

@@ -290,6 +290,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonSalesProfit_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 7;
             dataGridView1.RowCount = 1;
@@ -385,6 +386,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonProfitdetails_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 6;
             dataGridView1.RowCount = 1;
@@ -475,6 +477,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonProductwiseqty_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 7;
             dataGridView1.RowCount = 1;
@@ -570,6 +573,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonProdwiseSummary_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 6;
             dataGridView1.RowCount = 1;
@@ -664,6 +668,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonAcwiseReport_Click(object sender, EventArgs e)
         {
             ClickVar = 1;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 2;
             dataGridView1.RowCount = 1;
@@ -706,6 +711,7 @@ namespace GeneralInventoryGSTBilling
         private void DataGridInitD1()
         {
             ClickVar = 0;
+            GlobalVariables.PrintHeadingVar = "";
             dataGridView1.DataSource = null;
             dataGridView1.ColumnCount = 6;
             dataGridView1.RowCount = 1;

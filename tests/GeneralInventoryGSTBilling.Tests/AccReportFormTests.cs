@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace GeneralInventoryGSTBilling.Tests
@@ -32,6 +33,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
                 new[] { "21", "02/05/2024", "Arun", "Cash", "200.00", "" },
                 new[] { "22", "02/05/2024", "Kumar Agencies", "Cash", "", "500.00" },
                 new[] { "", "", "", "Total", "200.00", "500.00" } }, Rows(form));
+            Assert.Equal(new[] { "DbAmt", "CrAmt" }, Headers(form).Skip(4));
         }
 
         [Fact]
@@ -46,6 +48,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
                 new[] { "21", "02/05/2024", "Arun", "Cash", "200.00", "" },
                 new[] { "22", "02/05/2024", "Kumar Agencies", "Cash", "", "500.00" },
                 new[] { "", "", "", "Total", "856.00", "956.60" } }, Rows(form));
+            Assert.Equal(new[] { "DbAmt", "CrAmt" }, Headers(form).Skip(4));
         }
 
         [Fact]
@@ -58,6 +61,16 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
                 new[] { "Bala", "210.00", "", "210.00", "", "" },
                 new[] { "", "", "", "", "", "" },
                 new[] { "", "", "", "", "", "" } }, Rows(form));
+        }
+
+        [Fact]
+        public void CustwiseBalanceAfterTheAccountListIgnoresACellClick()
+        {
+            AccReportForm form = Form();
+            Click(form, "buttonAcwiseReport");
+            Click(form, "buttonCustwise");
+            ClickCell(form, 0);
+            Assert.Equal(new[] { "Arun", "246.60", "200.00", "46.60", "", "" }, Rows(form)[0]);
         }
 
         [Fact]
@@ -92,6 +105,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             string html = Print(form, "buttonPrint");
             Assert.Contains("Account Transaction Report     From Date : 01/May/2024", html);
             Assert.Contains("<td align=left>Total</td><td align=right>200.00</td><td align=right>500.00</td>", html);
+        }
+
+        [Fact]
+        public void PrintAfterTheAccountListWritesNothing()
+        {
+            AccReportForm form = Form();
+            Click(form, "buttonStockRepD1");
+            Click(form, "buttonAcwiseReport");
+            Assert.Null(Print(form, "buttonPrint"));
         }
     }
 }

@@ -34,6 +34,25 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void StockValueWithNoBillsShowsAZeroTotal()
+        {
+            Execute("DELETE FROM BillDetailTab");
+            Admin1Report form = Form();
+            Click(form, "buttonStockRepD1");
+            Assert.Equal(new[] { new[] { "", "Total Amount: ", "", "", "0" } }, Rows(form));
+        }
+
+        [Fact]
+        public void StockValueAfterTheAccountListIgnoresACellClick()
+        {
+            Admin1Report form = Form();
+            Click(form, "buttonAcwiseReport");
+            Click(form, "buttonStockRepD1");
+            ClickCell(form, 0);
+            Assert.Equal(new[] { "P01", "Rice", "7", "40", "280" }, Rows(form)[0]);
+        }
+
+        [Fact]
         public void AllTransactionsShowsOneRowABill()
         {
             Admin1Report form = Form();
@@ -97,6 +116,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             string html = Print(form, "buttonPrint");
             Assert.Contains("Sales Report     From Date : 01/May/2024", html);
             Assert.Contains("<td align=left>Total</td><td align=right>856.00</td><td align=right>246.60</td>", html);
+        }
+
+        [Fact]
+        public void PrintAfterAReportWithoutAPrintLayoutWritesNothing()
+        {
+            Admin1Report form = Form();
+            Click(form, "buttonAllTran");
+            Click(form, "buttonStockRepD1");
+            Assert.Null(Print(form, "buttonPrint"));
         }
     }
 }

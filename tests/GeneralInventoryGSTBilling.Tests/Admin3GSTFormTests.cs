@@ -50,6 +50,19 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,ProdCode,pPrice,pQ
         }
 
         [Fact]
+        public void GSTReportRunAgainKeepsNoSlabOfTheFirstRun()
+        {
+            Admin3GSTForm form = Form();
+            Click(form, "buttonAllTran");
+            Control<DateTimePicker>(form, "dateTimePicker1").Value = Day2;
+            Click(form, "buttonAllTran");
+            var rows = Rows(form);
+            Assert.Equal(new[] { "", "", "18%", "", "", "", "", "", "" }, rows[7]);
+            Assert.Equal(new[] { "", "", "Total Amt", "200.00", "0.00", "0.00", "10.00", "0.00", "10.00" }, rows[9]);
+            Assert.Equal(new[] { "", "", "5%", "", "", "", "", "", "" }, rows[12]);
+        }
+
+        [Fact]
         public void PurchaseListShowsOneRowABillWithTheTotal()
         {
             Admin3GSTForm form = Form();

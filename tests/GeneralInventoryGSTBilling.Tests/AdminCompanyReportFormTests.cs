@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace GeneralInventoryGSTBilling.Tests
@@ -103,6 +104,16 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             string html = Print(form, "buttonPrint");
             Assert.Contains("Purchase Conversion Summary Report     From Date : 01/May/2024", html);
             Assert.Contains("<td align=left>P01</td><td align=left>Rice</td><td align=left>Grain</td><td align=right>15.00</td><td align=right>25.00</td><td align=right>375.00</td>", html);
+        }
+
+        [Fact]
+        public void PrintAfterAnEmptyProductwiseReportWritesNothing()
+        {
+            AdminCompanyReportForm form = Form();
+            Click(form, "buttonPurRep");
+            SetDates(form, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30));
+            Click(form, "buttonPurProductwise");
+            Assert.Null(Print(form, "buttonPrint"));
         }
     }
 }

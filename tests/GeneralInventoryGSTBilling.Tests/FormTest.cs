@@ -48,9 +48,14 @@ namespace GeneralInventoryGSTBilling.Tests
         protected T Show<T>(DateTime from, DateTime to) where T : Form, new()
         {
             T form = Show<T>();
+            SetDates(form, from, to);
+            return form;
+        }
+
+        protected static void SetDates(Form form, DateTime from, DateTime to)
+        {
             Control<DateTimePicker>(form, "dateTimePicker1").Value = from;
             Control<DateTimePicker>(form, "dateTimePicker2").Value = to;
-            return form;
         }
 
         protected static T Control<T>(Form form, string name) where T : Control
@@ -119,13 +124,13 @@ namespace GeneralInventoryGSTBilling.Tests
             Assert.Equal(today, from.Value.Date);
         }
 
-        // Print writes the report and hands it to xdg-open
+        // Print writes the report and hands it to xdg-open; null when it writes none
         protected static string Print(Form form, string button)
         {
             string file = Path.Combine(Desktop, "cyretiareport.htm");
             File.Delete(file);
             Click(form, button);
-            return File.ReadAllText(file);
+            return File.Exists(file) ? File.ReadAllText(file) : null;
         }
 
         public void Dispose()

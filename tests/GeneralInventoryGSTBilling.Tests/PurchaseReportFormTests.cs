@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -40,6 +41,16 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
                 new[] { "11", "01/05/2024", "Kumar Agencies", "656" },
                 new[] { "12", "02/05/2024", "Lakshmi Stores", "210" },
                 new[] { "", "", "", "866" } }, Rows(form));
+        }
+
+        [Fact]
+        public void BillReportWithNoBillsShowsAZeroTotal()
+        {
+            PurchaseReportForm form = Form();
+            Click(form, "buttonBillReport");
+            SetDates(form, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30));
+            Click(form, "buttonBillReport");
+            Assert.Equal(new[] { new[] { "", "", "", "0" } }, Rows(form));
         }
 
         [Fact]
@@ -108,6 +119,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             Control<ComboBox>(form, "comboBoxProd").Text = "P02";
             Click(form, "buttonDisProd");
             Assert.Equal(new[] { new[] { "11", "01/05/2024", "2001", "Kumar Agencies", "P02", "Oil", "100", "2" } }, Rows(form));
+            Assert.Equal("Total Amt : 236", Control<Label>(form, "labelgTotal").Text);
         }
 
         [Fact]
@@ -124,6 +136,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             string html = Print(form, "buttonPrint");
             Assert.Contains("Supplierwise Sales Report     From Date : 01/May/2024", html);
             Assert.Contains("<td align=left>2001</td><td align=left>Kumar Agencies</td><td align=right>656.00</td>", html);
+        }
+
+        [Fact]
+        public void PrintAfterTheProductListWritesNothing()
+        {
+            PurchaseReportForm form = Form();
+            Click(form, "buttonSummary");
+            Click(form, "buttonProdList");
+            Assert.Null(Print(form, "buttonPrint"));
         }
     }
 }

@@ -46,6 +46,16 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void BillReportWithNoBillsShowsAZeroTotal()
+        {
+            TranReportForm form = Form();
+            Click(form, "buttonBillReport");
+            SetDates(form, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30));
+            Click(form, "buttonBillReport");
+            Assert.Equal(new[] { new[] { "", "", "Total Amount: ", "0" } }, Rows(form));
+        }
+
+        [Fact]
         public void ProdSummaryShowsEveryBillLine()
         {
             TranReportForm form = Form();
@@ -112,6 +122,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             Assert.Equal(new[] {
                 new[] { "1", "01/05/2024", "1001", "Arun", "P01", "Rice", "2", "50" },
                 new[] { "2", "02/05/2024", "1002", "Bala", "P01", "Rice", "4", "50" } }, Rows(form));
+            Assert.Equal("Total Amt : 315", Control<Label>(form, "labelgTotal").Text);
         }
 
         [Fact]

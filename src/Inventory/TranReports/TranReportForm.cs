@@ -63,6 +63,7 @@ namespace GeneralInventoryGSTBilling
                 return;
             }
 
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
 
@@ -243,6 +244,7 @@ namespace GeneralInventoryGSTBilling
             }
             Conn.Close();
 
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd1;
@@ -317,6 +319,7 @@ namespace GeneralInventoryGSTBilling
                 return;
             }
 
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
 
@@ -553,6 +556,7 @@ namespace GeneralInventoryGSTBilling
             }
             Conn.Close();
 
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd1;
@@ -572,6 +576,7 @@ namespace GeneralInventoryGSTBilling
                 }
             }
             Conn.Close();
+            labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbDataAdapter adapter;
@@ -669,6 +674,7 @@ namespace GeneralInventoryGSTBilling
             }
 
             // Total Amount for Display
+            gtotalVar = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
 
