@@ -289,7 +289,7 @@ namespace GeneralInventoryGSTBilling
             this.Name = "AccReportForm";
             this.Text = "AccReportForm";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.StockReportForm_Load);
+            this.Load += new System.EventHandler(this.AccReportForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -34,7 +34,7 @@ namespace GeneralInventoryGSTBilling
             this.Close();
         }
 
-        private void StockReportForm_Load(object sender, EventArgs e)
+        private void AccReportForm_Load(object sender, EventArgs e)
         {
            
         }

@@ -313,7 +313,7 @@ namespace GeneralInventoryGSTBilling
             return;
         }
 
-        private void button1Test_Click(object sender, EventArgs e)
+        private void buttonPurSales1_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "Purchase Report";
 
@@ -443,7 +443,7 @@ namespace GeneralInventoryGSTBilling
         {
         }
 
-        private void Admin1Report_Load(object sender, EventArgs e)
+        private void Admin3GSTForm_Load(object sender, EventArgs e)
         {
             int d = DateTime.Now.Month;
             int y = DateTime.Now.Year;
@@ -664,7 +664,7 @@ namespace GeneralInventoryGSTBilling
             this.buttonPurSales1.TabIndex = 98;
             this.buttonPurSales1.Text = "Purchase List";
             this.buttonPurSales1.UseVisualStyleBackColor = true;
-            this.buttonPurSales1.Click += new System.EventHandler(this.button1Test_Click);
+            this.buttonPurSales1.Click += new System.EventHandler(this.buttonPurSales1_Click);
             // 
             // buttonSalesList
             // 
@@ -703,7 +703,7 @@ namespace GeneralInventoryGSTBilling
             this.Name = "Admin3GSTForm";
             this.Text = "Admin GST Report";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Admin1Report_Load);
+            this.Load += new System.EventHandler(this.Admin3GSTForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

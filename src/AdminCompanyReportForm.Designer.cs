@@ -170,7 +170,7 @@ namespace GeneralInventoryGSTBilling
             this.buttonPurRep.TabIndex = 91;
             this.buttonPurRep.Text = "Purchase Report";
             this.buttonPurRep.UseVisualStyleBackColor = true;
-            this.buttonPurRep.Click += new System.EventHandler(this.ButtonStockRepD1_Click);
+            this.buttonPurRep.Click += new System.EventHandler(this.buttonPurRep_Click);
             // 
             // dateTimePicker2
             // 
@@ -244,7 +244,7 @@ namespace GeneralInventoryGSTBilling
             this.buttonPurProductwise.TabIndex = 99;
             this.buttonPurProductwise.Text = "Productwise";
             this.buttonPurProductwise.UseVisualStyleBackColor = true;
-            this.buttonPurProductwise.Click += new System.EventHandler(this.buttonSalesProfit_Click);
+            this.buttonPurProductwise.Click += new System.EventHandler(this.buttonPurProductwise_Click);
             // 
             // buttonProfitdetails
             // 
@@ -347,7 +347,7 @@ namespace GeneralInventoryGSTBilling
             this.Name = "AdminCompanyReportForm";
             this.Text = "Admin Company Reports";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Admin1Report_Load);
+            this.Load += new System.EventHandler(this.AdminCompanyReportForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -85,7 +85,7 @@ namespace GeneralInventoryGSTBilling
             dateTimePicker1.Value = DateTime.Now;
         }
 
-        private void ButtonStockRepD1_Click(object sender, EventArgs e)
+        private void buttonPurRep_Click(object sender, EventArgs e)
         {
             DataGridInitD1();
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
@@ -287,7 +287,7 @@ namespace GeneralInventoryGSTBilling
             DataGridInitD2();
         }
 
-        private void buttonSalesProfit_Click(object sender, EventArgs e)
+        private void buttonPurProductwise_Click(object sender, EventArgs e)
         {
             ClickVar = 0;
             GlobalVariables.PrintHeadingVar = "";
@@ -690,7 +690,7 @@ namespace GeneralInventoryGSTBilling
             Conn.Close();
         }
 
-        private void Admin1Report_Load(object sender, EventArgs e)
+        private void AdminCompanyReportForm_Load(object sender, EventArgs e)
         {
 
         }

@@ -358,7 +358,7 @@ namespace GeneralInventoryGSTBilling
             this.Name = "PurchaseReportForm";
             this.Text = "Purchase Report Form";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.TranReportForm_Load);
+            this.Load += new System.EventHandler(this.PurchaseReportForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

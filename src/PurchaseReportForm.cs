@@ -50,7 +50,7 @@ namespace GeneralInventoryGSTBilling
             InitializeComponent();
         }
 
-        private void TranReportForm_Load(object sender, EventArgs e)
+        private void PurchaseReportForm_Load(object sender, EventArgs e)
         {
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
