@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Drawing.Printing;
-using MsIt = Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GeneralInventoryGSTBilling
 {
