@@ -94,7 +94,7 @@ namespace GeneralInventoryGSTBilling
             ToDateValueVar = int.Parse(d2);
             d1tAmt = 0.0;
             d2tAmt = 0.0;
-            byte byterVar = 0;
+            byte col = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd = new OleDbCommand("Select BillNo as TranNo," + GlobalVariables.DateSqlVar + " as TranDate,FromAcName as FromAc, ToAcName as ToAc, sum(inTotAmt) as DbAmt, Sum(OutTotAmt) as CrAmt from BillDetailTab where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " ) and (billtrantype=1) group by BillNo,BillDate,FromAcName, ToAcName  order by billdate", Conn);
@@ -107,16 +107,16 @@ namespace GeneralInventoryGSTBilling
                 dataGridView1.Rows[PresentRow].Cells[1].Value = oleReader["TranDate"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[2].Value = oleReader["FromAc"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[3].Value = oleReader["ToAc"].ToString();
-                byterVar = 4;
-                dataGridView1.Rows[PresentRow].Cells[byterVar].Value = oleReader["DbAmt"].ToString();
-                d1Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[byterVar].Value.ToString());
+                col = 4;
+                dataGridView1.Rows[PresentRow].Cells[col].Value = oleReader["DbAmt"].ToString();
+                d1Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[col].Value.ToString());
                 d1tAmt = d1tAmt + d1Amt;
-                if (d1Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[byterVar].Value = ""; else dataGridView1.Rows[PresentRow].Cells[byterVar].Value = d1Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
-                byterVar = 5;
-                dataGridView1.Rows[PresentRow].Cells[byterVar].Value = oleReader["CrAmt"].ToString();
-                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[byterVar].Value.ToString());
+                if (d1Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[col].Value = ""; else dataGridView1.Rows[PresentRow].Cells[col].Value = d1Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+                col = 5;
+                dataGridView1.Rows[PresentRow].Cells[col].Value = oleReader["CrAmt"].ToString();
+                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[col].Value.ToString());
                 d2tAmt = d2tAmt + d2Amt;
-                if (d2Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[byterVar].Value = ""; else dataGridView1.Rows[PresentRow].Cells[byterVar].Value = d2Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+                if (d2Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[col].Value = ""; else dataGridView1.Rows[PresentRow].Cells[col].Value = d2Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
             }
             Conn.Close();
             dataGridView1.RowCount = dataGridView1.RowCount + 1;
@@ -184,7 +184,7 @@ namespace GeneralInventoryGSTBilling
             ToDateValueVar = int.Parse(d2);
             d1tAmt = 0.0;
             d2tAmt = 0.0;
-            byte byterVar = 0;
+            byte col = 0;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd = new OleDbCommand("Select BillNo as TranNo," + GlobalVariables.DateSqlVar + " as TranDate,FromAcName as FromAc, ToAcName as ToAc, sum(inTotAmt) as DbAmt, Sum(OutTotAmt) as CrAmt from BillDetailTab where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " ) and (billtrantype=2) group by BillNo,BillDate,FromAcName, ToAcName  order by billdate", Conn);
@@ -197,16 +197,16 @@ namespace GeneralInventoryGSTBilling
                 dataGridView1.Rows[PresentRow].Cells[1].Value = oleReader["TranDate"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[2].Value = oleReader["FromAc"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[3].Value = oleReader["ToAc"].ToString();
-                byterVar = 4;
-                dataGridView1.Rows[PresentRow].Cells[byterVar].Value = oleReader["DbAmt"].ToString();
-                d1Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[byterVar].Value.ToString());
+                col = 4;
+                dataGridView1.Rows[PresentRow].Cells[col].Value = oleReader["DbAmt"].ToString();
+                d1Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[col].Value.ToString());
                 d1tAmt = d1tAmt + d1Amt;
-                if (d1Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[byterVar].Value = ""; else dataGridView1.Rows[PresentRow].Cells[byterVar].Value = d1Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
-                byterVar = 5;
-                dataGridView1.Rows[PresentRow].Cells[byterVar].Value = oleReader["CrAmt"].ToString();
-                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[byterVar].Value.ToString());
+                if (d1Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[col].Value = ""; else dataGridView1.Rows[PresentRow].Cells[col].Value = d1Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+                col = 5;
+                dataGridView1.Rows[PresentRow].Cells[col].Value = oleReader["CrAmt"].ToString();
+                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[col].Value.ToString());
                 d2tAmt = d2tAmt + d2Amt;
-                if (d2Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[byterVar].Value = ""; else dataGridView1.Rows[PresentRow].Cells[byterVar].Value = d2Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+                if (d2Amt.Equals(0.0)) dataGridView1.Rows[PresentRow].Cells[col].Value = ""; else dataGridView1.Rows[PresentRow].Cells[col].Value = d2Amt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
             }
             Conn.Close();
             dataGridView1.RowCount = dataGridView1.RowCount + 1;
@@ -333,25 +333,25 @@ namespace GeneralInventoryGSTBilling
             if (dataGridView1.RowCount == 1) return;
             d1tAmt = 0.0;
             d2tAmt = 0.0;
-            int byterVar = 0;
+            int rowIndex = 0;
             d1Amt = 0.0;
-            while (byterVar < PresentRow + 1)
+            while (rowIndex < PresentRow + 1)
             {
                 if (Conn.State == ConnectionState.Open) Conn.Close();
                 Conn.Open();
                 OleDbCommand cmd1 = new OleDbCommand("Select ConvValue from ProductTab where ProdName = ?", Conn);
-                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[byterVar].Cells[3].Value.ToString());
+                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[rowIndex].Cells[3].Value.ToString());
                 OleDbDataReader oleReader1 = cmd1.ExecuteReader();
                 if (oleReader1.Read())
                 {
-                    d1tAmt = double.Parse(dataGridView1.Rows[byterVar].Cells[4].Value.ToString());
+                    d1tAmt = double.Parse(dataGridView1.Rows[rowIndex].Cells[4].Value.ToString());
                     d2tAmt = double.Parse(oleReader1["ConvValue"].ToString());
-                    dataGridView1.Rows[byterVar].Cells[5].Value = oleReader1["ConvValue"].ToString();
-                    dataGridView1.Rows[byterVar].Cells[6].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
+                    dataGridView1.Rows[rowIndex].Cells[5].Value = oleReader1["ConvValue"].ToString();
+                    dataGridView1.Rows[rowIndex].Cells[6].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
                     d1Amt = d1Amt + Math.Round(d1tAmt * d2tAmt, 0);
                 }
                 Conn.Close();
-                byterVar++;
+                rowIndex++;
             }
             dataGridView1.RowCount = dataGridView1.RowCount + 1;
             PresentRow = dataGridView1.RowCount - 2;
@@ -425,26 +425,26 @@ namespace GeneralInventoryGSTBilling
             if (dataGridView1.RowCount == 1) return;
             d1tAmt = 0.0;
             d2tAmt = 0.0;
-            int byterVar = 0;
+            int rowIndex = 0;
             d1Amt = 0.0;
-            while (byterVar < PresentRow + 1)
+            while (rowIndex < PresentRow + 1)
             {
                 if (Conn.State == ConnectionState.Open) Conn.Close();
                 Conn.Open();
                 OleDbCommand cmd1 = new OleDbCommand("Select CatName, ConvValue from ProductTab where ProdCode = ?", Conn);
-                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[byterVar].Cells[0].Value.ToString());
+                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[rowIndex].Cells[0].Value.ToString());
                 OleDbDataReader oleReader1 = cmd1.ExecuteReader();
                 if (oleReader1.Read())
                 {
-                    dataGridView1.Rows[byterVar].Cells[2].Value = oleReader1["CatName"].ToString();
-                    d1tAmt = double.Parse(dataGridView1.Rows[byterVar].Cells[3].Value.ToString());
+                    dataGridView1.Rows[rowIndex].Cells[2].Value = oleReader1["CatName"].ToString();
+                    d1tAmt = double.Parse(dataGridView1.Rows[rowIndex].Cells[3].Value.ToString());
                     d2tAmt = double.Parse(oleReader1["ConvValue"].ToString());
-                    dataGridView1.Rows[byterVar].Cells[4].Value = oleReader1["ConvValue"].ToString();
-                    dataGridView1.Rows[byterVar].Cells[5].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
+                    dataGridView1.Rows[rowIndex].Cells[4].Value = oleReader1["ConvValue"].ToString();
+                    dataGridView1.Rows[rowIndex].Cells[5].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
                     d1Amt = d1Amt + Math.Round(d1tAmt * d2tAmt, 0);
                 }
                 Conn.Close();
-                byterVar++;
+                rowIndex++;
             }
             dataGridView1.RowCount = dataGridView1.RowCount + 1;
             PresentRow = dataGridView1.RowCount - 2;
@@ -520,25 +520,25 @@ namespace GeneralInventoryGSTBilling
             if (dataGridView1.RowCount == 1) return;
             d1tAmt = 0.0;
             d2tAmt = 0.0;
-            int byterVar = 0;
+            int rowIndex = 0;
             d1Amt = 0.0;
-            while (byterVar < PresentRow + 1)
+            while (rowIndex < PresentRow + 1)
             {
                 if (Conn.State == ConnectionState.Open) Conn.Close();
                 Conn.Open();
                 OleDbCommand cmd1 = new OleDbCommand("Select ConvValue from ProductTab where ProdName = ?", Conn);
-                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[byterVar].Cells[3].Value.ToString());
+                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[rowIndex].Cells[3].Value.ToString());
                 OleDbDataReader oleReader1 = cmd1.ExecuteReader();
                 if (oleReader1.Read())
                 {
-                    d1tAmt = double.Parse(dataGridView1.Rows[byterVar].Cells[4].Value.ToString());
+                    d1tAmt = double.Parse(dataGridView1.Rows[rowIndex].Cells[4].Value.ToString());
                     d2tAmt = double.Parse(oleReader1["ConvValue"].ToString());
-                    dataGridView1.Rows[byterVar].Cells[5].Value = oleReader1["ConvValue"].ToString();
-                    dataGridView1.Rows[byterVar].Cells[6].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
+                    dataGridView1.Rows[rowIndex].Cells[5].Value = oleReader1["ConvValue"].ToString();
+                    dataGridView1.Rows[rowIndex].Cells[6].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
                     d1Amt = d1Amt + Math.Round(d1tAmt * d2tAmt, 0);
                 }
                 Conn.Close();
-                byterVar++;
+                rowIndex++;
             }
             dataGridView1.RowCount = dataGridView1.RowCount + 1;
             PresentRow = dataGridView1.RowCount - 2;
@@ -612,26 +612,26 @@ namespace GeneralInventoryGSTBilling
             if (dataGridView1.RowCount == 1) return;
             d1tAmt = 0.0;
             d2tAmt = 0.0;
-            int byterVar = 0;
+            int rowIndex = 0;
             d1Amt = 0.0;
-            while (byterVar < PresentRow + 1)
+            while (rowIndex < PresentRow + 1)
             {
                 if (Conn.State == ConnectionState.Open) Conn.Close();
                 Conn.Open();
                 OleDbCommand cmd1 = new OleDbCommand("Select CatName, ConvValue from ProductTab where ProdCode = ?", Conn);
-                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[byterVar].Cells[0].Value.ToString());
+                cmd1.Parameters.AddWithValue("?", dataGridView1.Rows[rowIndex].Cells[0].Value.ToString());
                 OleDbDataReader oleReader1 = cmd1.ExecuteReader();
                 if (oleReader1.Read())
                 {
-                    dataGridView1.Rows[byterVar].Cells[2].Value = oleReader1["CatName"].ToString();
-                    d1tAmt = double.Parse(dataGridView1.Rows[byterVar].Cells[3].Value.ToString());
+                    dataGridView1.Rows[rowIndex].Cells[2].Value = oleReader1["CatName"].ToString();
+                    d1tAmt = double.Parse(dataGridView1.Rows[rowIndex].Cells[3].Value.ToString());
                     d2tAmt = double.Parse(oleReader1["ConvValue"].ToString());
-                    dataGridView1.Rows[byterVar].Cells[4].Value = oleReader1["ConvValue"].ToString();
-                    dataGridView1.Rows[byterVar].Cells[5].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
+                    dataGridView1.Rows[rowIndex].Cells[4].Value = oleReader1["ConvValue"].ToString();
+                    dataGridView1.Rows[rowIndex].Cells[5].Value = Math.Round(d1tAmt * d2tAmt, 0).ToString();
                     d1Amt = d1Amt + Math.Round(d1tAmt * d2tAmt, 0);
                 }
                 Conn.Close();
-                byterVar++;
+                rowIndex++;
             }
             dataGridView1.RowCount = dataGridView1.RowCount + 1;
             PresentRow = dataGridView1.RowCount - 2;
