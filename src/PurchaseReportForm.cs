@@ -98,17 +98,17 @@ namespace GeneralInventoryGSTBilling
 
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select BillNo," + GlobalVariables.DateSqlVar + " as BilledDate ,FromAcName As Supplier,  sum(InTotAmt) as BillAmt from BillDetailTab " +
+            OleDbDataAdapter adapter = new OleDbDataAdapter("Select BillNo," + GlobalVariables.DateSqlVar + " as BilledDate ,FromAcName As Supplier,  sum(InTotAmt) as BillAmt from BillDetailTab " +
                                                                      " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " )  and BillTranType=1 group by billno,billdate,FromAcName order by billNo", Conn);
 
             DataTable MyTables = new DataTable();
-            custFetchCmd.Fill(MyTables);
+            adapter.Fill(MyTables);
             DataRow row = MyTables.NewRow();
             row[3] = gtotalVar;
             labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             MyTables.Rows.Add(row);
             dataGridView1.DataSource = MyTables;
-            custFetchCmd.Dispose();
+            adapter.Dispose();
             Conn.Close();
 
             DataGridInit();
@@ -116,8 +116,8 @@ namespace GeneralInventoryGSTBilling
             colVar = 3;
             GlobalVariables.PrintHeadingVar = "Purchase Report     From Date : " + dateTimePicker1.Value.ToString("dd/MMM/yyyy") + "  To Date: " + dateTimePicker2.Value.ToString("dd / MMM / yyyy");
             rowVar = dataGridView1.RowCount-2;
-            int trcVar = dataGridView1.RowCount + 3;
-            GlobalVariables.DataValues = new string[trcVar, colVar + 1];
+            int dimVar = dataGridView1.RowCount + 3;
+            GlobalVariables.DataValues = new string[dimVar, colVar + 1];
             GlobalVariables.DataValues[0, 0] = "20%"; GlobalVariables.DataValues[0, 1] = "20%"; GlobalVariables.DataValues[0, 2] = "40%"; GlobalVariables.DataValues[0, 3] = "20%";
             GlobalVariables.DataValues[1, 0] = "left"; GlobalVariables.DataValues[1, 1] = "left"; GlobalVariables.DataValues[1, 2] = "left"; GlobalVariables.DataValues[1, 3] = "right";
         } //end of buttonBillReport_Click
@@ -257,25 +257,25 @@ namespace GeneralInventoryGSTBilling
             Conn.Close();
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select BillNo,ProdCode,ProdName,pPrice,pQty,(pPrice * pQty) as TotalAmt,SGST as SGSTAmt, CGST as CGSTAmt, InTotAmt as BillAmt from BillDetailTab " +
+            OleDbDataAdapter adapter = new OleDbDataAdapter("Select BillNo,ProdCode,ProdName,pPrice,pQty,(pPrice * pQty) as TotalAmt,SGST as SGSTAmt, CGST as CGSTAmt, InTotAmt as BillAmt from BillDetailTab " +
                                                                      " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " )  and BillTranType=1 order by billNo", Conn);
 
             DataTable MyTables = new DataTable();
-            custFetchCmd.Fill(MyTables);
+            adapter.Fill(MyTables);
             DataRow row = MyTables.NewRow();
             row[8] = gtotalVar;
             labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             MyTables.Rows.Add(row);
             dataGridView1.DataSource = MyTables;
-            custFetchCmd.Dispose();
+            adapter.Dispose();
             Conn.Close();
             DataGridInit1();
 
             colVar = 8;
             GlobalVariables.PrintHeadingVar = "Purchase Productwise Report     From Date : " + dateTimePicker1.Value.ToString("dd/MMM/yyyy") + "  To Date: " + dateTimePicker2.Value.ToString("dd / MMM / yyyy");
             rowVar = dataGridView1.RowCount-2;
-            int trcVar = dataGridView1.RowCount + 3;
-            GlobalVariables.DataValues = new string[trcVar, colVar + 1];
+            int dimVar = dataGridView1.RowCount + 3;
+            GlobalVariables.DataValues = new string[dimVar, colVar + 1];
             GlobalVariables.DataValues[0, 0] = "10%"; GlobalVariables.DataValues[0, 1] = "10%"; GlobalVariables.DataValues[0, 2] = "20%";
             GlobalVariables.DataValues[0, 3] = "10%"; GlobalVariables.DataValues[0, 4] = "10%"; GlobalVariables.DataValues[0, 5] = "10%";
             GlobalVariables.DataValues[0, 6] = "10%"; GlobalVariables.DataValues[0, 7] = "10%"; GlobalVariables.DataValues[0, 8] = "10%";
@@ -325,17 +325,17 @@ namespace GeneralInventoryGSTBilling
 
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select CustCode,'some text' as CustName,   sum(InTotAmt) as BillAmt from BillDetailTab " +
+            OleDbDataAdapter adapter = new OleDbDataAdapter("Select CustCode,'some text' as CustName,   sum(InTotAmt) as BillAmt from BillDetailTab " +
                                                                      " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " )  and BillTranType=1 group by CustCode order by CustCode", Conn);
 
             DataTable MyTables = new DataTable();
-            custFetchCmd.Fill(MyTables);
+            adapter.Fill(MyTables);
             DataRow row = MyTables.NewRow();
             row[2] = gtotalVar;
             labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             MyTables.Rows.Add(row);
             dataGridView1.DataSource = MyTables;
-            custFetchCmd.Dispose();
+            adapter.Dispose();
             Conn.Close();
             //----------fill in the names
             r1Var = dataGridView1.RowCount - 2; n1Var = 0;
@@ -343,12 +343,12 @@ namespace GeneralInventoryGSTBilling
             {
                 if (Conn.State == ConnectionState.Open) Conn.Close();
                 Conn.Open();
-                OleDbCommand cmd99 = new OleDbCommand("Select custname from AccountTab where custcode=?", Conn);
-                cmd99.Parameters.AddWithValue("@custcode", dataGridView1.Rows[n1Var].Cells[0].Value);
-                OleDbDataReader dr99 = cmd99.ExecuteReader();
-                if (dr99.Read())
+                OleDbCommand cmd1 = new OleDbCommand("Select custname from AccountTab where custcode=?", Conn);
+                cmd1.Parameters.AddWithValue("@custcode", dataGridView1.Rows[n1Var].Cells[0].Value);
+                OleDbDataReader dr1 = cmd1.ExecuteReader();
+                if (dr1.Read())
                 {
-                    dataGridView1[1, n1Var].Value = dr99[0].ToString();
+                    dataGridView1[1, n1Var].Value = dr1[0].ToString();
                 }
                 n1Var++;
             }
@@ -363,8 +363,8 @@ namespace GeneralInventoryGSTBilling
             colVar = 2;
             GlobalVariables.PrintHeadingVar = "Supplierwise Sales Report     From Date : " + dateTimePicker1.Value.ToString("dd/MMM/yyyy") + "  To Date: " + dateTimePicker2.Value.ToString("dd / MMM / yyyy");
             rowVar = dataGridView1.RowCount-2;
-            int trcVar = dataGridView1.RowCount + 3;
-            GlobalVariables.DataValues = new string[trcVar, colVar + 1];
+            int dimVar = dataGridView1.RowCount + 3;
+            GlobalVariables.DataValues = new string[dimVar, colVar + 1];
             GlobalVariables.DataValues[0, 0] = "30%"; GlobalVariables.DataValues[0, 1] = "40%"; GlobalVariables.DataValues[0, 2] = "30%";
             GlobalVariables.DataValues[1, 0] = "left"; GlobalVariables.DataValues[1, 1] = "left"; GlobalVariables.DataValues[1, 2] = "right";
         }//end ButtonCustomerwise_Click
@@ -422,25 +422,25 @@ namespace GeneralInventoryGSTBilling
             Conn.Close();
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select BillNo,ProdCode,ProdName,pPrice,pQty,(pPrice * pQty) as TotalAmt,SGST as SGSTAmt, CGST as CGSTAmt, InTotAmt as BillAmt from BillDetailTab " +
+            OleDbDataAdapter adapter = new OleDbDataAdapter("Select BillNo,ProdCode,ProdName,pPrice,pQty,(pPrice * pQty) as TotalAmt,SGST as SGSTAmt, CGST as CGSTAmt, InTotAmt as BillAmt from BillDetailTab " +
                                                                      " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " )  and  custcode=" + sCustVar.ToString() + " and BillTranType=1 order by billNo", Conn);
 
             DataTable MyTables = new DataTable();
-            custFetchCmd.Fill(MyTables);
+            adapter.Fill(MyTables);
             DataRow row = MyTables.NewRow();
             row[8] = gtotalVar;
             labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             MyTables.Rows.Add(row);
             dataGridView1.DataSource = MyTables;
-            custFetchCmd.Dispose();
+            adapter.Dispose();
             Conn.Close();
             DataGridInit1();
 
             colVar = 8;
             GlobalVariables.PrintHeadingVar = "Purchase Supplierwise Report     From Date : " + dateTimePicker1.Value.ToString("dd/MMM/yyyy") + "  To Date: " + dateTimePicker2.Value.ToString("dd / MMM / yyyy") + "     Cust Name " + comboBoxCust.Text;
             rowVar = dataGridView1.RowCount-2;
-            int trcVar = dataGridView1.RowCount + 3;
-            GlobalVariables.DataValues = new string[trcVar, colVar + 1];
+            int dimVar = dataGridView1.RowCount + 3;
+            GlobalVariables.DataValues = new string[dimVar, colVar + 1];
             GlobalVariables.DataValues[0, 0] = "10%"; GlobalVariables.DataValues[0, 1] = "10%"; GlobalVariables.DataValues[0, 2] = "20%"; GlobalVariables.DataValues[0, 3] = "10%";
             GlobalVariables.DataValues[0, 4] = "10%"; GlobalVariables.DataValues[0, 5] = "10%"; GlobalVariables.DataValues[0, 6] = "10%"; GlobalVariables.DataValues[0, 7] = "10%"; GlobalVariables.DataValues[0, 8] = "10%";
             GlobalVariables.DataValues[1, 0] = "left"; GlobalVariables.DataValues[1, 1] = "left"; GlobalVariables.DataValues[1, 2] = "left"; ;
@@ -508,20 +508,20 @@ namespace GeneralInventoryGSTBilling
             Conn.Close();
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select " + GlobalVariables.DateSqlVar + " as BilledDate ,count(*) as TotalItems,sum(InTotAmt) as gTotal from BillDetailTab " +
+            OleDbDataAdapter adapter = new OleDbDataAdapter("Select " + GlobalVariables.DateSqlVar + " as BilledDate ,count(*) as TotalItems,sum(InTotAmt) as gTotal from BillDetailTab " +
                                                                      " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + ") and BillTranType=1 group by BillDate order by BillDate ", Conn);
 
             DataTable MyTables = new DataTable();
-            custFetchCmd.Fill(MyTables);
+            adapter.Fill(MyTables);
             dataGridView1.DataSource = MyTables;
-            custFetchCmd.Dispose();
+            adapter.Dispose();
             Conn.Close();
             DataGridInit4();
             colVar = 2;
             GlobalVariables.PrintHeadingVar = "Daywise Purchase Report     From Date : " + dateTimePicker1.Value.ToString("dd/MMM/yyyy") + "  To Date: " + dateTimePicker2.Value.ToString("dd / MMM / yyyy");
             rowVar = dataGridView1.RowCount-2;
-            int trcVar = dataGridView1.RowCount + 3;
-            GlobalVariables.DataValues = new string[trcVar, colVar + 1];
+            int dimVar = dataGridView1.RowCount + 3;
+            GlobalVariables.DataValues = new string[dimVar, colVar + 1];
             GlobalVariables.DataValues[0, 0] = "40%"; GlobalVariables.DataValues[0, 1] = "20%"; GlobalVariables.DataValues[0, 2] = "40%";
             GlobalVariables.DataValues[1, 0] = "left"; GlobalVariables.DataValues[1, 1] = "left"; GlobalVariables.DataValues[1, 2] = "right";
         }//end of buttonDaywise_Click
@@ -582,22 +582,22 @@ namespace GeneralInventoryGSTBilling
             labelgTotal.Text = "Total Amt : " + gtotalVar.ToString();
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
-            OleDbDataAdapter custFetchCmd = new OleDbDataAdapter("Select BillNo," + GlobalVariables.DateSqlVar + " as BilledDate,CustCode,FromAcName,ProdCode,ProdName,pPrice,pQty from BillDetailTab " +
+            OleDbDataAdapter adapter = new OleDbDataAdapter("Select BillNo," + GlobalVariables.DateSqlVar + " as BilledDate,CustCode,FromAcName,ProdCode,ProdName,pPrice,pQty from BillDetailTab " +
                                                                      " where (billdate >= " + FromDateValueVar.ToString() + "  and billdate <= " + ToDateValueVar.ToString() + " )  and  ProdCode=? and BillTranType=1 order by billNo", Conn);
-            custFetchCmd.SelectCommand.Parameters.AddWithValue("@ProdCode", productVar);
+            adapter.SelectCommand.Parameters.AddWithValue("@ProdCode", productVar);
 
             DataTable MyTables = new DataTable();
-            custFetchCmd.Fill(MyTables);
+            adapter.Fill(MyTables);
             dataGridView1.DataSource = MyTables;
-            custFetchCmd.Dispose();
+            adapter.Dispose();
             Conn.Close();
             DataGridInit5();
 
             colVar = 7;
             GlobalVariables.PrintHeadingVar = "Productwise Purchase Report     From Date : " + dateTimePicker1.Value.ToString("dd/MMM/yyyy") + "  To Date: " + dateTimePicker2.Value.ToString("dd / MMM / yyyy");
             rowVar = dataGridView1.RowCount-2;
-            int trcVar = dataGridView1.RowCount + 3;
-            GlobalVariables.DataValues = new string[trcVar, colVar + 1];
+            int dimVar = dataGridView1.RowCount + 3;
+            GlobalVariables.DataValues = new string[dimVar, colVar + 1];
             GlobalVariables.DataValues[0, 0] = "10%"; GlobalVariables.DataValues[0, 1] = "10%"; GlobalVariables.DataValues[0, 2] = "10%";
             GlobalVariables.DataValues[0, 3] = "20%"; GlobalVariables.DataValues[0, 4] = "10%"; GlobalVariables.DataValues[0, 5] = "15%";
             GlobalVariables.DataValues[0, 6] = "5%"; GlobalVariables.DataValues[0, 7] = "10%";
