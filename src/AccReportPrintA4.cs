@@ -122,8 +122,8 @@ namespace GeneralInventoryGSTBilling
 
 
             yVal = yVal + 5;
-            g.DrawString("Account Report :  ", _sfont3b , Brushes.Black, (float)c1a, (float)yVal);
-            g.DrawString("Date : " + DateTime.Now.ToString("dd/MMM/yyyy"), _sfont3b, Brushes.Black, (float)h1a, (float)yVal);
+            g.DrawString("Account Report :  ", _sfont3b , Brushes.Black, c1a, yVal);
+            g.DrawString("Date : " + DateTime.Now.ToString("dd/MMM/yyyy"), _sfont3b, Brushes.Black, h1a, yVal);
 
 
             yVal = yVal + 40;
@@ -133,12 +133,12 @@ namespace GeneralInventoryGSTBilling
             yVal = yVal + 5;
 
 
-            g.DrawString("TranNo", _sfont1, Brushes.Black, (float)c1a, (float)yVal);
-            g.DrawString("Date", _sfont1, Brushes.Black, (float)c1bProdname, (float)yVal);
-            g.DrawString("AcName", _sfont1, Brushes.Black, (float)c1hsn, (float)yVal);
-            g.DrawString("ToAcName", _sfont1, Brushes.Black, (float)c1SgstR, (float)yVal, stringFormat1);
-            g.DrawString("CrAmt", _sfont1, Brushes.Black, (float)c1CgstR, (float)yVal, stringFormat1);
-            g.DrawString("DbAmt", _sfont1, Brushes.Black, (float)c1bTotAmtR, (float)yVal, stringFormat1);
+            g.DrawString("TranNo", _sfont1, Brushes.Black, c1a, yVal);
+            g.DrawString("Date", _sfont1, Brushes.Black, c1bProdname, yVal);
+            g.DrawString("AcName", _sfont1, Brushes.Black, c1hsn, yVal);
+            g.DrawString("ToAcName", _sfont1, Brushes.Black, c1SgstR, yVal, stringFormat1);
+            g.DrawString("CrAmt", _sfont1, Brushes.Black, c1CgstR, yVal, stringFormat1);
+            g.DrawString("DbAmt", _sfont1, Brushes.Black, c1bTotAmtR, yVal, stringFormat1);
 
             yVal = yVal + 25;
 
@@ -149,16 +149,16 @@ namespace GeneralInventoryGSTBilling
 
             while( LoopVar < (TotalLinesVar))
             {
-                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 0).ToString(), _sfont2, Brushes.Black, (float)c1a, (float)yVal);
-                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 1).ToString(), _sfont2, Brushes.Black, (float)c1bProdname, (float)yVal);
+                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 0).ToString(), _sfont2, Brushes.Black, c1a, yVal);
+                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 1).ToString(), _sfont2, Brushes.Black, c1bProdname, yVal);
                 
-                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 2).ToString(), _sfont2, Brushes.Black, (float)c1hsn, (float)yVal);
+                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 2).ToString(), _sfont2, Brushes.Black, c1hsn, yVal);
                 
-                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 3).ToString(), _sfont2, Brushes.Black, (float)c1SgstR, (float)yVal, stringFormat1);
-                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 4).ToString(), _sfont2, Brushes.Black, (float)c1CgstR, (float)yVal, stringFormat1);
+                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 3).ToString(), _sfont2, Brushes.Black, c1SgstR, yVal, stringFormat1);
+                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 4).ToString(), _sfont2, Brushes.Black, c1CgstR, yVal, stringFormat1);
 
 
-                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 5).ToString(), _sfont2, Brushes.Black, (float)c1bTotAmtR, (float)yVal, stringFormat1);
+                g.DrawString(GlobalVariables.DataValues.GetValue(LoopVar, 5).ToString(), _sfont2, Brushes.Black, c1bTotAmtR, yVal, stringFormat1);
                 LoopVar++;
 
                 yVal = yVal + 25;
@@ -171,7 +171,7 @@ namespace GeneralInventoryGSTBilling
                 {
                     yVal = yVal + 25;
                     
-                    g.DrawString("Page No : " + NoPagesVar , _sfont2, Brushes.Black, (float)c1a, (float)yVal);
+                    g.DrawString("Page No : " + NoPagesVar , _sfont2, Brushes.Black, c1a, yVal);
                     
                     NoPagesVar += 1;
                     GlobalVariables.itemlistcountVar = GlobalVariables.itemlistcountVar - 10;
@@ -189,7 +189,7 @@ namespace GeneralInventoryGSTBilling
             yVal = yVal + 5;
 
      
-            g.DrawString("Page No : " + NoPagesVar, _sfont2, Brushes.Black, (float)c1a, (float)yVal);
+            g.DrawString("Page No : " + NoPagesVar, _sfont2, Brushes.Black, c1a, yVal);
 
             NoPagesVar += 1;
 
@@ -197,7 +197,7 @@ namespace GeneralInventoryGSTBilling
             
             yVal = yVal + 40;
 
-            g.DrawString("Signature and Date" , _sfont2, Brushes.Black, (float)c1bTotAmtR, (float)yVal, stringFormat1);
+            g.DrawString("Signature and Date" , _sfont2, Brushes.Black, c1bTotAmtR, yVal, stringFormat1);
       
             _sfont1.Dispose();
             _sfont2.Dispose();

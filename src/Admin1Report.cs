@@ -212,19 +212,19 @@ namespace GeneralInventoryGSTBilling
                 dataGridView1.Rows[PresentRow].Cells[2].Value = MyReader2["FromAc"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[3].Value = MyReader2["ToAc"].ToString();
                 j = 4;
-                dataGridView1.Rows[PresentRow].Cells[(int)j].Value = MyReader2["DbAmt"].ToString();
-                d1Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[(int)j].Value.ToString());
+                dataGridView1.Rows[PresentRow].Cells[j].Value = MyReader2["DbAmt"].ToString();
+                d1Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[j].Value.ToString());
                 d1tAmt += d1Amt;
-                if (d1Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[(int)j].Value = "";
-                else dataGridView1.Rows[PresentRow].Cells[(int)j].Value = d1Amt.ToString("#,0.00",
+                if (d1Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[j].Value = "";
+                else dataGridView1.Rows[PresentRow].Cells[j].Value = d1Amt.ToString("#,0.00",
                     System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
 
                 j = 5;
-                dataGridView1.Rows[PresentRow].Cells[(int)j].Value = MyReader2["CrAmt"].ToString();
-                 d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[(int)j].Value.ToString());
+                dataGridView1.Rows[PresentRow].Cells[j].Value = MyReader2["CrAmt"].ToString();
+                 d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[j].Value.ToString());
                 d2tAmt += d2Amt;
-                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[(int)j].Value = "";
-                else dataGridView1.Rows[PresentRow].Cells[(int)j].Value = d2Amt.ToString("#,0.00",
+                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[j].Value = "";
+                else dataGridView1.Rows[PresentRow].Cells[j].Value = d2Amt.ToString("#,0.00",
                     System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
             }
             Conn.Close();
@@ -458,27 +458,27 @@ namespace GeneralInventoryGSTBilling
                 dataGridView1.Rows[PresentRow].Cells[1].Value = MyReader2["TranDate"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[2].Value = MyReader2["ProdName"].ToString();
                 j = 3;
-                dataGridView1.Rows[PresentRow].Cells[(int)j].Value = MyReader2["Purchase"].ToString();
-                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[(int)j].Value.ToString());
+                dataGridView1.Rows[PresentRow].Cells[j].Value = MyReader2["Purchase"].ToString();
+                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[j].Value.ToString());
                 d1tAmt += d2Amt;
-                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[(int)j].Value = "";
-                else dataGridView1.Rows[PresentRow].Cells[(int)j].Value = d2Amt.ToString("#,0.00",
+                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[j].Value = "";
+                else dataGridView1.Rows[PresentRow].Cells[j].Value = d2Amt.ToString("#,0.00",
                     System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
 
                 j = 4;
-                dataGridView1.Rows[PresentRow].Cells[(int)j].Value = MyReader2["Sales"].ToString();
-                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[(int)j].Value.ToString());
+                dataGridView1.Rows[PresentRow].Cells[j].Value = MyReader2["Sales"].ToString();
+                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[j].Value.ToString());
                 d2tAmt += d2Amt;
-                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[(int)j].Value = "";
-                else dataGridView1.Rows[PresentRow].Cells[(int)j].Value = d2Amt.ToString("#,0.00",
+                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[j].Value = "";
+                else dataGridView1.Rows[PresentRow].Cells[j].Value = d2Amt.ToString("#,0.00",
                     System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
 
                 j = 5;
-                dataGridView1.Rows[PresentRow].Cells[(int)j].Value = MyReader2["Profit"].ToString();
-                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[(int)j].Value.ToString());
+                dataGridView1.Rows[PresentRow].Cells[j].Value = MyReader2["Profit"].ToString();
+                d2Amt = double.Parse(dataGridView1.Rows[PresentRow].Cells[j].Value.ToString());
                 d3tAmt += d2Amt;
-                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[(int)j].Value = "";
-                else dataGridView1.Rows[PresentRow].Cells[(int)j].Value = d2Amt.ToString("#,0.00",
+                if (d2Amt.Equals(0)) dataGridView1.Rows[PresentRow].Cells[j].Value = "";
+                else dataGridView1.Rows[PresentRow].Cells[j].Value = d2Amt.ToString("#,0.00",
                     System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
             }
             Conn.Close();
