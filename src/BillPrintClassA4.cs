@@ -33,7 +33,7 @@ namespace GeneralInventoryGSTBilling
         int xPaperWidth01 = 780;
         float t1Var = 0;
 
-        OleDbConnection Conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=Data/GSTBilling2020.mdb; Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Mode=Share Exclusive");
+        OleDbConnection Conn = new OleDbConnection(GlobalVariables.ConnStr);
         string strVar = "";
 
         private Font regularsmall = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular);
