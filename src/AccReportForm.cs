@@ -77,8 +77,8 @@ namespace GeneralInventoryGSTBilling
             }
             GlobalVariables.NoLinesVar = Int32.Parse(comboBoxLines.Text);
 
-            ClassHTMLFile TH = new ClassHTMLFile();
-            TH.HTMLFile(colVar,  rowVar);
+            ClassHTMLFile hfObj = new ClassHTMLFile();
+            hfObj.HTMLFile(colVar,  rowVar);
 
         }
 

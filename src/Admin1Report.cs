@@ -124,10 +124,10 @@ namespace GeneralInventoryGSTBilling
             Conn.Close();
 
             object sumVar = DTable.Compute("Sum(StockValue)", "True");
-            double Bi1 = Convert.IsDBNull(sumVar) ? 0 : Convert.ToDouble(sumVar);
+            double totalStockValue = Convert.IsDBNull(sumVar) ? 0 : Convert.ToDouble(sumVar);
             DataRow dr = DTable.NewRow();
             dr[1] = "Total Amount: ";
-            dr[4] = Bi1;
+            dr[4] = totalStockValue;
             DTable.Rows.Add(dr);
 
 
