@@ -20,7 +20,7 @@ namespace GeneralInventoryGSTBilling
         private Label labelgTotal;
         private Button buttonSummary;
         private Button buttonPrint;
-        private float gtotalVar = 0;
+        private double gtotalVar = 0;
         private int gCountVar = 1001;
         private int r1Var = 0, n1Var = 0;
         private int monthVar = 0;
@@ -86,7 +86,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(dr["gTotal"].ToString());
+                    gtotalVar = double.Parse(dr["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -247,7 +247,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(dr1["gTotal"].ToString());
+                    gtotalVar = double.Parse(dr1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -311,7 +311,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(dr["gTotal"].ToString());
+                    gtotalVar = double.Parse(dr["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -412,7 +412,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(dr1["gTotal"].ToString());
+                    gtotalVar = double.Parse(dr1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -497,7 +497,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(dr1["gTotal"].ToString());
+                    gtotalVar = double.Parse(dr1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -571,7 +571,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(dr1["gTotal"].ToString());
+                    gtotalVar = double.Parse(dr1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {

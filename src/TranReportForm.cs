@@ -11,7 +11,7 @@ namespace GeneralInventoryGSTBilling
     public partial class TranReportForm : Form
     {
 
-        float gtotalVar = 0;
+        double gtotalVar = 0;
         int gCountVar = 1001;
         int colVar = 0;
         int rowVar = 0;
@@ -75,7 +75,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(reader["gTotal"].ToString());
+                    gtotalVar = double.Parse(reader["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -255,7 +255,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(reader1["gTotal"].ToString());
+                    gtotalVar = double.Parse(reader1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -331,7 +331,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(reader["gTotal"].ToString());
+                    gtotalVar = double.Parse(reader["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -428,7 +428,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(reader1["gTotal"].ToString());
+                    gtotalVar = double.Parse(reader1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -568,7 +568,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(reader1["gTotal"].ToString());
+                    gtotalVar = double.Parse(reader1["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -686,7 +686,7 @@ namespace GeneralInventoryGSTBilling
             {
                 try
                 {
-                    gtotalVar = float.Parse(reader["gTotal"].ToString());
+                    gtotalVar = double.Parse(reader["gTotal"].ToString());
                 }
                 catch (Exception ex)
                 {

@@ -87,6 +87,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void SupplierwiseTotalOfLakhsKeepsThePaise()
+        {
+            Execute("INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcName,InTotAmt) VALUES (14,20240502,1,1,2002,'Lakshmi Stores',535600.78);");
+            PurchaseReportForm form = Form();
+            Click(form, "buttonCustomerwise");
+            Assert.Equal(new[] { "", "", "536466.78" }, Rows(form)[2]);
+        }
+
+        [Fact]
         public void DisplayShowsTheChosenSuppliersBillLines()
         {
             PurchaseReportForm form = Form();

@@ -90,6 +90,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void CustomerwiseTotalOfLakhsKeepsThePaise()
+        {
+            Execute("INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcName,OutTotAmt) VALUES (5,20240502,1,2,1002,'Bala',535600.78);");
+            TranReportForm form = Form();
+            Click(form, "buttonCustomerwise");
+            Assert.Equal(new[] { "", "", "536057.38" }, Rows(form)[2]);
+        }
+
+        [Fact]
         public void DisplayCustShowsThatCustomersBillLines()
         {
             TranReportForm form = Form();
