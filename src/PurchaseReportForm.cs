@@ -21,6 +21,7 @@ namespace GeneralInventoryGSTBilling
         private Button buttonSummary;
         private Button buttonPrint;
         private double gtotalVar = 0;
+        private byte ClickVar = 0;
         private int gCountVar = 1001;
         private int r1Var = 0, n1Var = 0;
         private int monthVar = 0;
@@ -66,6 +67,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonBillReport_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "BillNoWise Report";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -210,6 +212,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonSummary_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "Detail Productwise Bill Report";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -291,6 +294,7 @@ namespace GeneralInventoryGSTBilling
         private void ButtonCustomerwise_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "SuppWise Report";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -373,6 +377,7 @@ namespace GeneralInventoryGSTBilling
         {
             if (comboBoxCust.Text.Equals("")) return;
             GlobalVariables.RepTypeNameVar = "Detail Productwise Bill Report";
+            ClickVar = 0;
             int sCustVar = 0;
             sCustVar = int.Parse(comboBoxCust.Text.Substring(comboBoxCust.Text.Length - 4, 4));
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
@@ -478,6 +483,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonDaywise_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "Daywise Summary";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -531,6 +537,7 @@ namespace GeneralInventoryGSTBilling
             string productVar = "";
             if (comboBoxProd.Text.Equals("")) return;
             GlobalVariables.RepTypeNameVar = "Detail Productwise Bill Report";
+            ClickVar = 0;
             productVar = comboBoxProd.Text;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
@@ -611,6 +618,7 @@ namespace GeneralInventoryGSTBilling
         private void ButtonProdList_Click(object sender, EventArgs e)
         {
             GlobalVariables.PrintHeadingVar = "";
+            ClickVar = 1;
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
             OleDbCommand cmd = new OleDbCommand("Select ProdCode,ProdName,PurchasePrice,SellingPrice,GST from ProductTab order by ProdCode", Conn);
@@ -635,7 +643,7 @@ namespace GeneralInventoryGSTBilling
 
         private void DataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || dataGridView1.Rows[e.RowIndex].Cells[0].Value == null) return;
+            if (e.RowIndex < 0 || ClickVar == 0 || dataGridView1.Rows[e.RowIndex].Cells[0].Value == null) return;
             string productVar = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
             comboBoxProd.Text = productVar;
             ButtonDisProd_Click(sender, e);

@@ -12,6 +12,7 @@ namespace GeneralInventoryGSTBilling
     {
 
         double gtotalVar = 0;
+        byte ClickVar = 0;
         int gCountVar = 1001;
         int colVar = 0;
         int rowVar = 0;
@@ -52,6 +53,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonBillReport_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "BillNoWise Report";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -212,6 +214,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonSummary_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "Detail Productwise Bill Report";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -308,6 +311,7 @@ namespace GeneralInventoryGSTBilling
         private void ButtonCustomerwise_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "CustWise Report";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");
@@ -381,6 +385,7 @@ namespace GeneralInventoryGSTBilling
         {
             if (comboBoxCust.Text.Equals("")) return;
             GlobalVariables.RepTypeNameVar = "Detail Productwise Bill Report";
+            ClickVar = 0;
             int custVar = 0;
             custVar = int.Parse((comboBoxCust.Text.Substring(comboBoxCust.Text.Length - 4, 4)));
 
@@ -520,6 +525,7 @@ namespace GeneralInventoryGSTBilling
             String prodcodevar = "";
             if (comboBoxProd.Text.Equals("")) return;
             GlobalVariables.RepTypeNameVar = "Detail Productwise Bill Report";
+            ClickVar = 0;
             prodcodevar = comboBoxProd.Text;
 
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
@@ -626,6 +632,7 @@ namespace GeneralInventoryGSTBilling
         private void ButtonProdList_Click(object sender, EventArgs e)
         {
             GlobalVariables.PrintHeadingVar = "";
+            ClickVar = 1;
 
             if (Conn.State == ConnectionState.Open) Conn.Close();
             Conn.Open();
@@ -653,7 +660,7 @@ namespace GeneralInventoryGSTBilling
 
         private void DataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || dataGridView1.Rows[e.RowIndex].Cells[0].Value == null) return;
+            if (e.RowIndex < 0 || ClickVar == 0 || dataGridView1.Rows[e.RowIndex].Cells[0].Value == null) return;
             string str = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
             comboBoxProd.Text = str;
             ButtonDisProd_Click(sender, e);
@@ -662,6 +669,7 @@ namespace GeneralInventoryGSTBilling
         private void buttonDaywise_Click(object sender, EventArgs e)
         {
             GlobalVariables.RepTypeNameVar = "Daywise Summary";
+            ClickVar = 0;
             d1 = dateTimePicker1.Value.Year.ToString("0000") + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
             FromDateValueVar = int.Parse(d1);
             d2 = dateTimePicker2.Value.Year.ToString("0000") + dateTimePicker2.Value.Month.ToString("00") + dateTimePicker2.Value.Day.ToString("00");

@@ -96,6 +96,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void BillReportIgnoresACellClick()
+        {
+            PurchaseReportForm form = Form();
+            Click(form, "buttonBillReport");
+            ClickCell(form, 0);
+            Assert.Equal(new[] { "11", "01/05/2024", "Kumar Agencies", "656" }, Rows(form)[0]);
+        }
+
+        [Fact]
         public void DisplayShowsTheChosenSuppliersBillLines()
         {
             PurchaseReportForm form = Form();

@@ -99,6 +99,15 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
         }
 
         [Fact]
+        public void BillReportIgnoresACellClick()
+        {
+            TranReportForm form = Form();
+            Click(form, "buttonBillReport");
+            ClickCell(form, 0);
+            Assert.Equal(new[] { "1", "01/05/2024", "Arun", "247" }, Rows(form)[0]);
+        }
+
+        [Fact]
         public void DisplayCustShowsThatCustomersBillLines()
         {
             TranReportForm form = Form();
