@@ -211,6 +211,8 @@ namespace GeneralInventoryGSTBilling
                     PresentRow = 7;
                 else if (GSTVar == 28)
                     PresentRow = 8;
+                else
+                    continue;
 
                 dataGridView1.Rows[PresentRow].Cells[3].Value = dr["TaxableAmt"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[4].Value = dr["SGSTAmt"].ToString();
@@ -255,6 +257,8 @@ namespace GeneralInventoryGSTBilling
                     PresentRow = 14;
                 else if (GSTVar == 28)
                     PresentRow = 15;
+                else
+                    continue;
 
                 dataGridView1.Rows[PresentRow].Cells[3].Value = dr["TaxableAmt"].ToString();
                 dataGridView1.Rows[PresentRow].Cells[4].Value = dr["SGSTAmt"].ToString();

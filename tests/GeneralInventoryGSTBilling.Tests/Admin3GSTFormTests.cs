@@ -63,6 +63,18 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,ProdCode,pPrice,pQ
         }
 
         [Fact]
+        public void GSTReportLeavesOutARateWithoutASlabRow()
+        {
+            Execute("INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,pPrice,pQty,sPrice,sQty,GST) VALUES (13,20240502,1,1,5000,1,0,0,3),(4,20240502,1,2,0,0,5200,1,3);");
+            Admin3GSTForm form = Form();
+            Click(form, "buttonAllTran");
+            var rows = Rows(form);
+            Assert.Equal(new[] { "", "", "0%", "", "", "", "", "", "" }, rows[4]);
+            Assert.Equal(new[] { "", "", "Total Amt", "800.00", "28.00", "28.00", "10.00", "0.00", "66.00" }, rows[9]);
+            Assert.Equal(new[] { "", "", "Difference Amt", "-580.00", "-14.70", "-14.70", "-10.00", "1.20", "-39.40" }, rows[18]);
+        }
+
+        [Fact]
         public void PurchaseListShowsOneRowABillWithTheTotal()
         {
             Admin3GSTForm form = Form();
