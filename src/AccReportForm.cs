@@ -386,6 +386,11 @@ namespace GeneralInventoryGSTBilling
             
             // Total Row
             dataGridView1.RowCount = dataGridView1.RowCount + 2;
+            PresentRow = dataGridView1.RowCount - 2;
+            dataGridView1.Rows[PresentRow].Cells[0].Value = "Total";
+            dataGridView1.Rows[PresentRow].Cells[1].Value = d1tAmt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+            dataGridView1.Rows[PresentRow].Cells[2].Value = d2tAmt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+            dataGridView1.Rows[PresentRow].Cells[3].Value = TotBalAmt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
 
             // Set Alignment for amount columns
             dataGridView1.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -459,6 +464,11 @@ namespace GeneralInventoryGSTBilling
 
             // Total Row
             dataGridView1.RowCount = dataGridView1.RowCount + 2;
+            PresentRow = dataGridView1.RowCount - 2;
+            dataGridView1.Rows[PresentRow].Cells[0].Value = "Total";
+            dataGridView1.Rows[PresentRow].Cells[1].Value = d2tAmt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+            dataGridView1.Rows[PresentRow].Cells[2].Value = d1tAmt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
+            dataGridView1.Rows[PresentRow].Cells[3].Value = TotBalAmt.ToString("#,0.00", System.Globalization.CultureInfo.CreateSpecificCulture("hi-IN"));
 
             // Set Alignment for amount columns
             dataGridView1.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

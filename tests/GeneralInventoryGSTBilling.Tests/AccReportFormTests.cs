@@ -60,7 +60,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
                 new[] { "Arun", "246.60", "200.00", "46.60", "", "" },
                 new[] { "Bala", "210.00", "", "210.00", "", "" },
                 new[] { "", "", "", "", "", "" },
-                new[] { "", "", "", "", "", "" } }, Rows(form));
+                new[] { "Total", "456.60", "200.00", "256.60", "", "" } }, Rows(form));
         }
 
         [Fact]
