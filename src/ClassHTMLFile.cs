@@ -50,6 +50,8 @@ namespace GeneralInventoryGSTBilling
                            StrVar = StrVar + "<h1 style=page-break-after:always;></h1>" + Environment.NewLine;
                        }
                     }
+                if (n1Var % GlobalVariables.NoLinesVar != 0)
+                    StrVar = StrVar + "</table> </body> </html>" + Environment.NewLine;
                 Conn.Close();
                 string fPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                     if (fPath == null) fPath = "C:";

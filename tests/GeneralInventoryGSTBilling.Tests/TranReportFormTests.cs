@@ -167,6 +167,7 @@ INSERT INTO BillDetailTab (BillNo,BillDate,RowNo,BillTranType,CustCode,FromAcNam
             Assert.Contains("Sales Report     From Date : 01/May/2024", html);
             Assert.Contains("<td align=left>Bala</td><td align=right>210.00</td>", html);
             Assert.Contains("<td align=left>Total Amount: </td><td align=right>457.00</td>", html);
+            Assert.EndsWith("</table> </body> </html>" + Environment.NewLine, html);
         }
 
         [Fact]
