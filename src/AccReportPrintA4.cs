@@ -60,6 +60,7 @@ namespace GeneralInventoryGSTBilling
             tw1 = (int)Math.Ceiling(tSize.Width);
             tSize = g.MeasureString(GlobalVariables.CompStateVar, regularsmall);
             tw2 = (int)Math.Ceiling(tSize.Width);
+            g.Dispose();
            
 
             TotalLinesVar = (GlobalVariables.DataValues.GetLength(0)) - 2;
@@ -82,6 +83,8 @@ namespace GeneralInventoryGSTBilling
             {
                 doc.Print();
             }
+            prevDlg.Dispose();
+            doc.Dispose();
 
         }  // Print()
 
@@ -179,6 +182,10 @@ namespace GeneralInventoryGSTBilling
                     ev.HasMorePages = true;
 
                     yVal = 40;
+                    _sfont1.Dispose();
+                    _sfont2.Dispose();
+                    _sfont2b.Dispose();
+                    _sfont3b.Dispose();
                 
                     return;
                 }
@@ -202,6 +209,7 @@ namespace GeneralInventoryGSTBilling
             _sfont1.Dispose();
             _sfont2.Dispose();
             _sfont2b.Dispose();
+            _sfont3b.Dispose();
           
         }
 

@@ -23,6 +23,7 @@ namespace GeneralInventoryGSTBilling
             tw1 = (int)Math.Ceiling(sf1.Width);
             SizeF sf2 = g.MeasureString(GlobalVariables.CompStateVar, regularsmall);
             tw2 = (int)Math.Ceiling(sf2.Width);
+            g.Dispose();
             // define event handler
             pd.PrintPage += new PrintPageEventHandler(PrintPage);
             PaperSize ps = new PaperSize("Bill Print Paper Size", 220, mx);
@@ -31,6 +32,8 @@ namespace GeneralInventoryGSTBilling
             ppd.Document = pd;
             pd.DefaultPageSettings.PaperSize = ps;
             ppd.ShowDialog();
+            ppd.Dispose();
+            pd.Dispose();
         }
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -95,6 +98,7 @@ namespace GeneralInventoryGSTBilling
             regularsmall.Dispose();
             regular.Dispose();
             bold.Dispose();
+            heading.Dispose();
         }
         public void GenReportPrint()
         {
@@ -106,6 +110,7 @@ namespace GeneralInventoryGSTBilling
             tw1 = (int)Math.Ceiling(sf1.Width);
             SizeF sf2 = g.MeasureString(GlobalVariables.CompStateVar, regular);
             tw2 = (int)Math.Ceiling(sf2.Width);
+            g.Dispose();
             // define event handler
             pd.PrintPage += new PrintPageEventHandler(GenReportPrintPage);
             PaperSize ps = new PaperSize("Bill Print Paper Size", 220, mx);
@@ -114,6 +119,8 @@ namespace GeneralInventoryGSTBilling
             ppd.Document = pd;
             pd.DefaultPageSettings.PaperSize = ps;
             ppd.ShowDialog();
+            ppd.Dispose();
+            pd.Dispose();
         }
         private void GenReportPrintPage(object sender, PrintPageEventArgs e)
         {
@@ -239,6 +246,7 @@ namespace GeneralInventoryGSTBilling
             regularsmall.Dispose();
             regular.Dispose();
             bold.Dispose();
+            heading.Dispose();
         }
     }
 }

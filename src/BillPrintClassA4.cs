@@ -52,6 +52,7 @@ namespace GeneralInventoryGSTBilling
             s1 = g.MeasureString(GlobalVariables.CompStateVar, regularsmall);
 
             tw2 = (int)Math.Ceiling(s1.Width);
+            g.Dispose();
 
             pd.BeginPrint += new PrintEventHandler(ReportBeginPrint);
             pd.PrintPage += new PrintPageEventHandler(PrintPage);
@@ -69,6 +70,8 @@ namespace GeneralInventoryGSTBilling
             {
                 pd.Print();
             }
+            ppd.Dispose();
+            pd.Dispose();
 
         }
 
@@ -183,6 +186,10 @@ namespace GeneralInventoryGSTBilling
                 {
                     LoopVar = j;
                     e.HasMorePages = true;
+                    regularsmall.Dispose();
+                    regular.Dispose();
+                    bold.Dispose();
+                    bold2.Dispose();
                     return;
                 }
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 0).ToString(), regular, Brushes.Black, c1a, yVal);
@@ -248,6 +255,7 @@ namespace GeneralInventoryGSTBilling
             regularsmall.Dispose();
             regular.Dispose();
             bold.Dispose();
+            bold2.Dispose();
 
         }
 
@@ -265,6 +273,7 @@ namespace GeneralInventoryGSTBilling
             s1 = g.MeasureString(GlobalVariables.CompStateVar, regular);
 
             tw2 = (int)Math.Ceiling(s1.Width);
+            g.Dispose();
 
             pd.PrintPage += new PrintPageEventHandler(GenReportPrintPage);
             PaperSize ppsize = new PaperSize("Bill Print Paper Size", 220, p1Var);
@@ -274,6 +283,8 @@ namespace GeneralInventoryGSTBilling
             ppd.Document = pd;
             pd.DefaultPageSettings.PaperSize = ppsize;
             ppd.ShowDialog();
+            ppd.Dispose();
+            pd.Dispose();
         }
 
 
@@ -408,6 +419,7 @@ namespace GeneralInventoryGSTBilling
             regularsmall.Dispose();
             regular.Dispose();
             bold.Dispose();
+            bold2.Dispose();
         }
 
         public void StockReportPrint()
@@ -421,6 +433,7 @@ namespace GeneralInventoryGSTBilling
             s1 = g.MeasureString(GlobalVariables.CompStateVar, regularsmall);
 
             tw2 = (int)Math.Ceiling(s1.Width);
+            g.Dispose();
             TotalLinesVar = GlobalVariables.DataValues.GetLength(0) - 2;
             LoopVar = 0;
 
@@ -440,6 +453,8 @@ namespace GeneralInventoryGSTBilling
             {
                 pd.Print();
             }
+            ppd.Dispose();
+            pd.Dispose();
         }
 
         private void ReportBeginPrint(object sender, PrintEventArgs e)
@@ -509,6 +524,12 @@ namespace GeneralInventoryGSTBilling
                     GlobalVariables.itemlistcountVar = GlobalVariables.itemlistcountVar - 10;
                     e.HasMorePages = true;
                     yVal = 40;
+                    regularsmall.Dispose();
+                    regular.Dispose();
+                    bold.Dispose();
+                    bold2.Dispose();
+                    stringFormat.Dispose();
+                    drawFormat.Dispose();
                     return;
                 }
             }
@@ -520,6 +541,9 @@ namespace GeneralInventoryGSTBilling
             regularsmall.Dispose();
             regular.Dispose();
             bold.Dispose();
+            bold2.Dispose();
+            stringFormat.Dispose();
+            drawFormat.Dispose();
         }
     }
 }

@@ -53,6 +53,7 @@ namespace GeneralInventoryGSTBilling
 
             m = g.MeasureString(GlobalVariables.CompStateVar, regularsmall);
             tw2 = (int)(Math.Ceiling(m.Width));
+            g.Dispose();
 
             Doc.BeginPrint += new PrintEventHandler(this.BillBeginPrint);
             Doc.PrintPage += new PrintPageEventHandler(this.PrintPage);
@@ -66,6 +67,8 @@ namespace GeneralInventoryGSTBilling
             Doc.DefaultPageSettings.PaperSize = ps;
 
             ppd.ShowDialog();
+            ppd.Dispose();
+            Doc.Dispose();
 
             regularsmall.Dispose();
             regular.Dispose();
@@ -208,6 +211,7 @@ namespace GeneralInventoryGSTBilling
 
             m = g.MeasureString(GlobalVariables.CompStateVar, regular);
             tw2 = (int)(Math.Ceiling(m.Width));
+            g.Dispose();
 
             Doc.PrintPage += new PrintPageEventHandler(this.GenReportPrintPage);
 
@@ -220,6 +224,8 @@ namespace GeneralInventoryGSTBilling
             Doc.DefaultPageSettings.PaperSize = ps;
 
             ppd.ShowDialog();
+            ppd.Dispose();
+            Doc.Dispose();
 
             regularsmall.Dispose();
             regular.Dispose();
