@@ -31,7 +31,7 @@ namespace GeneralInventoryGSTBilling
         string tVar = "";
         int xPaperWidth = 828;
         int xPaperWidth01 = 780;
-        float t1Var = 0;
+        double t1Var = 0;
 
         OleDbConnection Conn = new OleDbConnection(GlobalVariables.ConnStr);
         string strVar = "";
@@ -198,7 +198,7 @@ namespace GeneralInventoryGSTBilling
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 3).ToString(), regular, Brushes.Black, c1bProdRateR, yVal, drawFormat);
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 4).ToString(), regular, Brushes.Black, c1bProdQtyR, yVal, drawFormat);
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 5).ToString(), regularsmall, Brushes.Black, c1bTotAmt1R, yVal, drawFormat);
-                t1Var = t1Var + float.Parse(GlobalVariables.DataValues.GetValue(j, 5).ToString());
+                t1Var = t1Var + double.Parse(GlobalVariables.DataValues.GetValue(j, 5).ToString());
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 6).ToString(), regularsmall, Brushes.Black, c1Gstper, yVal, drawFormat);
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 7).ToString(), regularsmall, Brushes.Black, c1SgstR, yVal, drawFormat);
                 g.DrawString(GlobalVariables.DataValues.GetValue(j, 8).ToString(), regularsmall, Brushes.Black, c1CgstR, yVal, drawFormat);
